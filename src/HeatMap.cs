@@ -306,7 +306,7 @@ namespace HeatMap
 
         private void copyButton_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(outputBox.Text == null ? " " : outputBox.Text);
+            Clipboard.SetText(string.IsNullOrEmpty(outputBox.Text) ? " " : outputBox.Text);
         }
 
         private void pasteButton_Click(object sender, EventArgs e)
