@@ -186,7 +186,7 @@ namespace HeatMap
                 // Global.char_string is emitted only when the box differs from the default set.
                 if (char_string != "0123456789!?#$%")
                 {
-                    outputBox.Text += "\n\tGlobal.char_string = " + char_string + ";";
+                    outputBox.Text += "\n\tGlobal.char_string = Custom String(\"" + char_string + "\");";
                 }
                 outputBox.Text += "\n}";
             }

@@ -100,10 +100,10 @@ namespace HeatMap.Tests
             string output = Compile($"actions {{ Global.nodes = Array({vectors}); Global.edges = Array({edges}); }}", "abcdefghijkl");
 
             string[] cells = output.Split('"').Where((part, i) => i % 2 == 1).ToArray();
-            Assert.Equal(new[] { 128, 16 }, cells.Select(c => c.Length));
+            Assert.Equal(new[] { 128, 16, 12 }, cells.Select(c => c.Length));
             Assert.StartsWith("abcdefghijkl" + "aabcdefghijk", cells[0]);
             Assert.EndsWith(new string('a', 12), cells[1]);
-            Assert.EndsWith("\n\tGlobal.char_string = abcdefghijkl;\n}", output);
+            Assert.EndsWith("\n\tGlobal.char_string = Custom String(\"abcdefghijkl\");\n}", output);
         }
 
         [Fact]
