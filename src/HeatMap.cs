@@ -155,7 +155,7 @@ namespace HeatMap
                         // length. A longer path throws IndexOutOfRange, which the catch reports
                         // with the advice to lengthen char_string. Unreachable pairs and a node to
                         // itself both encode as char_string[0].
-                        strings[a] += char_string.ToString()[path];
+                        strings[a] += char_string[path];
                         // Cells are laid out row-major (start, then end), 128 per string, and then
                         // move on to the next string.
                         if (strings[a].Count() == 128)
