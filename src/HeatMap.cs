@@ -202,7 +202,7 @@ namespace HeatMap
         private int CalculatePath(Node start, Node end, List<Node> grid)
         {
             List<Node> node = new List<Node>();
-            System.Collections.Generic.Queue<Node> queue = new System.Collections.Generic.Queue<Node>();
+            Queue<Node> queue = new Queue<Node>();
             queue.Enqueue(start);
             node.Add(start);
 
