@@ -201,10 +201,10 @@ namespace HeatMap
         // Pathfinding algorithm
         private int CalculatePath(Node start, Node end, List<Node> grid)
         {
-            List<Node> node = new List<Node>();
+            List<Node> visited = new List<Node>();
             Queue<Node> queue = new Queue<Node>();
             queue.Enqueue(start);
-            node.Add(start);
+            visited.Add(start);
 
             // Parent is stored on the shared Node objects and is overwritten on every search. It
             // is cleared on start so the walk back stops there.
@@ -225,11 +225,11 @@ namespace HeatMap
                 {
                     // The visited check is a linear List.Contains, so each search costs O(n²) and
                     // all pairs together cost O(n⁴).
-                    if (!node.Contains(grid[c]))
+                    if (!visited.Contains(grid[c]))
                     {
                         queue.Enqueue(grid[c]);
                         grid[c].Parent = current;
-                        node.Add(grid[c]);
+                        visited.Add(grid[c]);
                     }
                 }
             }
